@@ -680,6 +680,7 @@ namespace BodyWeight
 
         private void drawPoints(Graphics g, Brush pointBrush, int nRows, int iSeries, float xScale, float yScale, ref float[,] data, ref float[] Xdata, ref string[,] toolTipData)
         {
+            dataPoints.Clear();
 
             for (int i = 0; i < nRows; i++)
             {
