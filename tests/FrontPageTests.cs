@@ -106,7 +106,7 @@ namespace BodyWeight.Tests
         private string[] GridLines() => Grid.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow)
             .Select(row => string.Join("|", row.Cells.Cast<DataGridViewCell>().Take(4).Select(cell => cell.Value))).ToArray();
 
-        private string[] Weights() => Grid.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).Select(row => row.Cells[1].Value.ToString()).ToArray();
+        private string[] Weights() => GridLines().Select(line => line.Split('|')[1]).ToArray();
 
         [Fact]
         public void Start_fills_the_fields_from_the_settings_and_loads_the_archive()
