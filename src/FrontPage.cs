@@ -130,7 +130,7 @@ namespace BodyWeight
                     
                     string units = getRegistryKeyValue(key, "BodyWeightUnits");
                     comboBoxUnits.Text = units;
-                    if (units == "Metric")
+                    if (units == "Metric" || string.IsNullOrWhiteSpace(units))
                     {
                         Units = "Metric";
                     }
@@ -367,15 +367,18 @@ namespace BodyWeight
                         {
                             bitmap.Save(path2, System.Drawing.Imaging.ImageFormat.Png);
                         }
-
-                        if (fileType == ".jpg")
+                        else if (fileType == ".jpg")
                         {
                             bitmap.Save(path2, System.Drawing.Imaging.ImageFormat.Jpeg);
                         }
-
-                        if (fileType == ".bmp")
+                        else if (fileType == ".bmp")
                         {
                             bitmap.Save(path2, System.Drawing.Imaging.ImageFormat.Bmp);
+                        }
+                        else
+                        {
+                            MessageBox.Show("The graph file type must be .png, .jpg or .bmp.");
+                            return;
                         }
                     }
 
@@ -473,7 +476,12 @@ namespace BodyWeight
             {
                 double multiply = 1.0;
                 double heightMultiply = 1.0;
-                if (comboBoxUnits.Text.Trim() == "Metric")
+                string units = comboBoxUnits.Text.Trim() == "Metric" || string.IsNullOrWhiteSpace(comboBoxUnits.Text) ? "Metric" : "Imperial";
+                if (units == Units)
+                {
+                    return;     // the data is already in the units chosen
+                }
+                if (units == "Metric")
                 {
                     multiply = 0.45359290943563974;   // lbs to kgs
                     heightMultiply = 0.0254;   // inches to meters
@@ -780,7 +788,7 @@ namespace BodyWeight
                         {
                             maxXAxisValue = ((int)maxXdata) + 1;
                         }
-                        XAxisIncrement = (float)maxXdata / maxXAxisValue;
+                        XAxisIncrement = Math.Max(maxXdata, 0.1f) / maxXAxisValue;     // readings within the first tenth of a week still span a tenth
 
                         Bitmap image = new Bitmap(pictureBoxBodyWeight.Width, pictureBoxBodyWeight.Height);
 

@@ -142,7 +142,9 @@ namespace BodyWeight.Tests
         [Fact]
         public void Update_data_converts_every_weight_and_the_height()
         {
-            Start();
+            Start("weights", "");
+            Assert.Empty(Click("tabPageData", "buttonUpdateUnits"));
+            Assert.Equal(new[] { "80", "82.5", "79", "81" }, Weights());
 
             SetText("comboBoxUnits", "Imperial");
             Assert.Empty(Click("tabPageData", "buttonUpdateUnits"));
@@ -203,6 +205,8 @@ namespace BodyWeight.Tests
             PointF[] points = Plot("weights");
             Assert.Equal(points.OrderBy(point => point.X), points);
             Assert.Equal(new[] { 1, 3, 0, 2 }, Enumerable.Range(0, 4).OrderBy(i => points[i].Y));
+            File.WriteAllLines(Path.Combine(archive, "oneday.txt"), new[] { "1|80|01-01-2026|08:00", "2|81|01-01-2026|20:00" });
+            Assert.Equal(2, Plot("oneday").Length);
 
             Grid.Rows[1].Cells[2].Value = "2026-01-08";
             Assert.Equal(new[] { "There was an error in the format of the data." }, Click("tabPageGraph", "buttonPlotBodyWeights"));
@@ -240,6 +244,9 @@ namespace BodyWeight.Tests
                 Assert.Equal(new[] { "File Created." }, Click("tabPagePrint", "buttonPrintGraph"));
                 Assert.StartsWith(magic, BitConverter.ToString(File.ReadAllBytes(Path.Combine(archive, file))));
             }
+
+            SetText("comboBoxGraphFileType", ".gif");
+            Assert.Equal(new[] { "The graph file type must be .png, .jpg or .bmp." }, Click("tabPagePrint", "buttonPrintGraph"));
 
             SetText("textBoxGraphFileName", "");
             Assert.Equal(new[] { "An archive directory and print file name must be provided" }, Click("tabPagePrint", "buttonPrintGraph"));
