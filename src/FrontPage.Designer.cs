@@ -94,7 +94,7 @@ namespace BodyWeight
             this.tabPageSetup.TabIndex = 0;
             this.tabPageSetup.Text = "Setup";
             this.tabPageSetup.UseVisualStyleBackColor = true;
-            this.tabPageSetup.Click += new System.EventHandler(this.tabPage1_Click);
+            this.tabPageSetup.Click += new System.EventHandler(this.tabPageSetup_Click);
             // 
             // buttonLoadFile
             // 
@@ -152,7 +152,7 @@ namespace BodyWeight
             this.labelArchiveDirectory.Size = new System.Drawing.Size(109, 13);
             this.labelArchiveDirectory.TabIndex = 0;
             this.labelArchiveDirectory.Text = "Archive Directory:";
-            this.labelArchiveDirectory.Click += new System.EventHandler(this.label1_Click);
+            this.labelArchiveDirectory.Click += new System.EventHandler(this.labelArchiveDirectory_Click);
             // 
             // tabPageData
             // 
@@ -401,7 +401,7 @@ namespace BodyWeight
             this.textBoxListFileName.Name = "textBoxListFileName";
             this.textBoxListFileName.Size = new System.Drawing.Size(336, 20);
             this.textBoxListFileName.TabIndex = 1;
-            this.textBoxListFileName.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.textBoxListFileName.TextChanged += new System.EventHandler(this.textBoxListFileName_TextChanged);
             // 
             // labelSaveList
             // 
@@ -413,7 +413,7 @@ namespace BodyWeight
             this.labelSaveList.Size = new System.Drawing.Size(60, 13);
             this.labelSaveList.TabIndex = 0;
             this.labelSaveList.Text = "Save list:";
-            this.labelSaveList.Click += new System.EventHandler(this.label1_Click_1);
+            this.labelSaveList.Click += new System.EventHandler(this.labelSaveList_Click);
             // 
             // panelGraph
             // 

@@ -152,12 +152,12 @@ namespace BodyWeight
             }
         }
 
-        private void tabPage1_Click(object sender, EventArgs e)
+        private void tabPageSetup_Click(object sender, EventArgs e)
         {
 
         }
 
-        private void label1_Click(object sender, EventArgs e)
+        private void labelArchiveDirectory_Click(object sender, EventArgs e)
         {
 
         }
@@ -195,12 +195,12 @@ namespace BodyWeight
 
         }
 
-        private void label1_Click_1(object sender, EventArgs e)
+        private void labelSaveList_Click(object sender, EventArgs e)
         {
 
         }
 
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void textBoxListFileName_TextChanged(object sender, EventArgs e)
         {
 
         }
