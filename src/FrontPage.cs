@@ -613,9 +613,9 @@ namespace BodyWeight
 
             // setup a starting time reference - first weigh in
 
-            string month = dataGridViewBodyWeight.Rows[0].Cells[2].Value.ToString();
-            string day = dataGridViewBodyWeight.Rows[0].Cells[3].Value.ToString() + ":00";
-            string dateFormat = month + " " + day;
+            string date = dataGridViewBodyWeight.Rows[0].Cells[2].Value.ToString();
+            string time = dataGridViewBodyWeight.Rows[0].Cells[3].Value.ToString() + ":00";
+            string startDateTime = date + " " + time;
 
             for (int iRows = 0; iRows < dataGridViewBodyWeight.Rows.Count - 1; iRows++)
             {
@@ -641,14 +641,14 @@ namespace BodyWeight
                 
                 // create a time reference with the day and time for the weigh in, and then measure the interval between that and the starting vale for weeks offset, and use as Xdata.
                
-                month = dataGridViewBodyWeight.Rows[iRows].Cells[2].Value.ToString();
-                day = dataGridViewBodyWeight.Rows[iRows].Cells[3].Value.ToString() + ":00";
-                string dateFormat2 = month + " " + day;
+                date = dataGridViewBodyWeight.Rows[iRows].Cells[2].Value.ToString();
+                time = dataGridViewBodyWeight.Rows[iRows].Cells[3].Value.ToString() + ":00";
+                string readingDateTime = date + " " + time;
 
                 string format = "dd-MM-yyyy HH:mm:ss";
 
-                bool res1 = DateTime.TryParseExact(dateFormat, format, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out DateTime date1);
-                bool res2 = DateTime.TryParseExact(dateFormat2, format, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out DateTime date2);
+                bool res1 = DateTime.TryParseExact(startDateTime, format, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out DateTime date1);
+                bool res2 = DateTime.TryParseExact(readingDateTime, format, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out DateTime date2);
 
                 if (res1 & res2)
                 {
