@@ -71,7 +71,6 @@ namespace BodyWeight
                 {
                     string readLine = "";
                     char[] separator = new char[] { '|' };
-                    int index = 0;
 
                     dataGridViewBodyWeight.Rows.Clear();
                     
@@ -89,7 +88,6 @@ namespace BodyWeight
                             }
 
                             dataGridViewBodyWeight.Rows.Add(itemValues);
-                            index++;
                         }
                     } while (!rstream.EndOfStream);
 
@@ -231,8 +229,7 @@ namespace BodyWeight
 
             path = Path.Combine(path, file);
 
-            StreamWriter outStream = null;
-            outStream = new StreamWriter(path, false);
+            StreamWriter outStream = new StreamWriter(path, false);
 
             if (outStream != null)
             {
@@ -349,7 +346,6 @@ namespace BodyWeight
 
                 if (!string.IsNullOrWhiteSpace(path) && !string.IsNullOrWhiteSpace(name))
                 {
-                    string path2 = path;
                     string fileType = comboBoxGraphFileType.Text.Trim();
                     if (string.IsNullOrWhiteSpace(fileType))
                     {
@@ -357,7 +353,7 @@ namespace BodyWeight
                     }
                     string file = name + fileType;
 
-                    path2 = Path.Combine(path2, file);
+                    path = Path.Combine(path, file);
                
                     using (Bitmap bitmap = new Bitmap(pictureBoxBodyWeight.Width, pictureBoxBodyWeight.Height))
                     {
@@ -365,15 +361,15 @@ namespace BodyWeight
 
                         if (fileType == ".png")
                         {
-                            bitmap.Save(path2, System.Drawing.Imaging.ImageFormat.Png);
+                            bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Png);
                         }
                         else if (fileType == ".jpg")
                         {
-                            bitmap.Save(path2, System.Drawing.Imaging.ImageFormat.Jpeg);
+                            bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Jpeg);
                         }
                         else if (fileType == ".bmp")
                         {
-                            bitmap.Save(path2, System.Drawing.Imaging.ImageFormat.Bmp);
+                            bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Bmp);
                         }
                         else
                         {
@@ -407,8 +403,7 @@ namespace BodyWeight
                     fileName = fileName + ".txt";
                     archiveDirectory = Path.Combine(archiveDirectory, fileName);
 
-                    StreamWriter outStream = null;
-                    outStream = new StreamWriter(archiveDirectory, false);
+                    StreamWriter outStream = new StreamWriter(archiveDirectory, false);
 
                     if (outStream != null)
                     {
@@ -557,9 +552,8 @@ namespace BodyWeight
         {
             try
             {
-                int number = 0;
                 int[] rowSelected = null;
-                number = getNumberOfSelectedRecords(dataGridViewBodyWeight, ref rowSelected);
+                int number = getNumberOfSelectedRecords(dataGridViewBodyWeight, ref rowSelected);
 
                 if (number > 1)
                 {
@@ -840,7 +834,7 @@ namespace BodyWeight
 
                             for (int i = 0; i < 2 * maxXAxisValue; i++)
                             {
-                                float x = leftOffset + dataOffset + (float)((float)i / 2) / maxXAxisValue * (pictureBoxBodyWeight.Width - (leftOffset + dataOffset + rightOffset));
+                                float x = leftOffset + dataOffset + (float)i / 2 / maxXAxisValue * (pictureBoxBodyWeight.Width - (leftOffset + dataOffset + rightOffset));
                                 float yTop = topOffset;
                                 float yBottom = pictureBoxBodyWeight.Height - bottomOffset;
                                 g.DrawLine(lightGray, x, yTop, x, yBottom);
